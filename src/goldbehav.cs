@@ -1,0 +1,59 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class GoldBehav : MonoBehaviour
+{
+    public GoldBehav()
+    {
+    }
+    public virtual void OnTriggerEnter(Collider col)
+	{
+		// Only colliders tagged "Boat" hide the gold.
+		if (col.tag == "Boat")
+		{
+			// Hide runs as a coroutine, so its waits span frames.
+			StartCoroutine_Auto(Hide());
+		}
+	}
+
+	public virtual System.Collections.IEnumerator Hide()
+	{
+		return new HideGenerator(this).GetEnumerator();
+	}
+
+	public virtual void Main()
+	{
+	}
+	
+	[Serializable]
+	internal sealed class HideGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal GoldBehav Owner;
+
+		public HideGenerator(GoldBehav self_)
+		{
+			Owner = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			// Each enumeration gets a fresh enumerator bound to the same owner.
+			return new HideEnumerator(Owner);
+		}
+
+		[Serializable]
+		internal sealed class HideEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal GoldBehav Owner;
+
+			public HideEnumerator(GoldBehav self_)
+			{
+				Owner = self_;
+			}
+		}
+	}
+}
