@@ -54,6 +54,24 @@ public class GoldBehav : MonoBehaviour
 			{
 				Owner = self_;
 			}
+
+			// Hides the gold at once, so one pass counts once, and shows it again after 2 s.
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 0:
+						Owner.renderer.enabled = false;
+						Owner.collider.enabled = false;
+						return Yield(1, new WaitForSeconds(2));
+					case 1:
+						Owner.renderer.enabled = true;
+						Owner.collider.enabled = true;
+						_state = 2;
+						break;
+				}
+				return false;
+			}
 		}
 	}
 }
