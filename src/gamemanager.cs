@@ -80,6 +80,8 @@ public class GameManager : MonoBehaviour
 			GUI.DrawTexture(new Rect((float)((Screen.width - width) / 2), (float)((Screen.height - height) / 2), (float)width, (float)height), overText, ScaleMode.StretchToFill);
 			if (GUI.Button(new Rect((float)((Screen.width - width) / 2), (float)((Screen.height - height) / 2), (float)width, (float)height), GUIContent.none, GUIStyle.none))
 			{
+				enabled = false;
+				GetComponent<ScoreSubmit>().enabled = true;
 			}
 		}
 		else

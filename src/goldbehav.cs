@@ -12,9 +12,10 @@ public class GoldBehav : MonoBehaviour
     }
     public virtual void OnTriggerEnter(Collider col)
 	{
-		// Only colliders tagged "Boat" hide the gold.
+		// Only colliders tagged "Boat" score and hide the gold.
 		if (col.tag == "Boat")
 		{
+			col.SendMessage("UpdateScore");
 			// Hide runs as a coroutine, so its waits span frames.
 			StartCoroutine_Auto(Hide());
 		}
