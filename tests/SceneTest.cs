@@ -16,6 +16,7 @@ public abstract class SceneTest : IDisposable
 		Screen.width = 1024;
 		Screen.height = 768;
 		Input.acceleration = Vector3.zero;
+		JetSki.isTouchControl = false;
 	}
 
 	public void Dispose() { File.Delete(Engine.PrefsFile); }
