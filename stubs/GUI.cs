@@ -23,7 +23,6 @@ namespace UnityEngine
 		public static readonly GUIContent none = new GUIContent();
 
 		public string text = "";
-		public Texture image;
 	}
 
 	public class GUISettings
@@ -133,7 +132,7 @@ namespace UnityEngine
 			return Hit(position);
 		}
 
-		public static bool Button(Rect position, GUIContent content, GUIStyle style) { return Button(position, content.image ? content.image.name : content.text, style); }
+		public static bool Button(Rect position, GUIContent content, GUIStyle style) { return Button(position, content.text, style); }
 		public static bool Button(Rect position, Texture image) { return Button(position, image, GUIStyle.none); }
 		public static bool Button(Rect position, Texture image, GUIStyle style) { return Button(position, image ? image.name : "", style); }
 
