@@ -38,8 +38,9 @@ public static class Host
 	// One command; a click, keys or the wheel are taken by the one frame that it runs.
 	public static void Run(string line)
 	{
-		string[] words = line.Trim().Split(' ');
-		string rest = line.Trim().Length > words[0].Length ? line.Trim().Substring(words[0].Length + 1) : "";
+		line = line.Trim();
+		string[] words = line.Split(' ');
+		string rest = line.Length > words[0].Length ? line.Substring(words[0].Length + 1) : "";
 		switch (words[0])
 		{
 			case "click":

@@ -187,7 +187,8 @@ namespace UnityEngine
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
 			Rect placed = Place(position);
-			if (Engine.wheel != 0 && placed.Contains(FromScreen(Engine.pointer)) && clip.Contains(FromScreen(Engine.pointer)))
+			Vector2 pointer = FromScreen(Engine.pointer);
+			if (Engine.wheel != 0 && placed.Contains(pointer) && clip.Contains(pointer))
 			{
 				scrollPosition.y += Engine.wheel;
 				Engine.wheel = 0;

@@ -5,12 +5,6 @@ using Xunit;
 // The kiosk's screens in StartScene, clicked at their hot spots on a 1024x768 screen.
 public class KioskTests : SceneTest
 {
-	static void FillRegistration()
-	{
-		Run("click 400 250", "type Acme", "click 400 360", "type Asha", "click 300 440", "back 1", "type 98765",
-			"click 500 440", "type asha", "click 700 440", "click 700 560");
-	}
-
 	static void OpenRegistration()
 	{
 		Host.Load("StartScene");
@@ -167,7 +161,7 @@ public class KioskTests : SceneTest
 	public void MenuShowsTheInstructionsAndPlayLoadsTheRound()
 	{
 		OpenRegistration();
-		FillRegistration();
+		Run("click 400 250", "type Acme", "click 400 360", "type Asha", "click 300 440", "type 42", "click 500 440", "type asha", "click 700 440", "click 700 560");
 		Run("click 900 700", "wait 2.1", "click 900 450", "frames 1");
 		Assert.True(Drew("texture", "InstrTexture"));
 		Run("click 500 650", "frames 1");
