@@ -35,7 +35,7 @@ public static class Host
 
 	static float Number(string word) { return float.Parse(word, CultureInfo.InvariantCulture); }
 
-	// One command; a click, keys or the wheel are taken by the one frame that it runs.
+	// One command; a click, keys, the wheel or a trigger are taken by the one frame that it runs.
 	public static void Run(string line)
 	{
 		line = line.Trim();
@@ -73,7 +73,8 @@ public static class Host
 				Screen.height = int.Parse(words[2]);
 				break;
 			case "trigger":
-				Trigger(Engine.Find(words[1]), Engine.Find(words[2]));
+				Engine.Trigger(Engine.Find(words[1]), Engine.Find(words[2]));
+				Frames(1);
 				break;
 			case "set":
 				Set(words[1], words[2]);
@@ -88,14 +89,6 @@ public static class Host
 				Engine.Out.WriteLine("unknown command: " + line);
 				break;
 		}
-	}
-
-	// The physics engine's part: a trigger between two enabled colliders.
-	static void Trigger(GameObject target, GameObject other)
-	{
-		Collider mine = target.GetComponent<Collider>(), theirs = other.GetComponent<Collider>();
-		if (mine && theirs && mine.enabled && theirs.enabled)
-			target.SendMessage("OnTriggerEnter", theirs, SendMessageOptions.DontRequireReceiver);
 	}
 
 	// The inspector's part: a public field, static or on the scene's script of that type.
@@ -120,6 +113,13 @@ public static class Host
 		return !(c is Collider) || ((Collider)c).enabled;
 	}
 
+	// A renderer's material, with its texture offset where the offset is not zero.
+	static string Material(Renderer r)
+	{
+		Vector2 offset = r.material.mainTextureOffset;
+		return " (" + r.material + (offset.x != 0 || offset.y != 0 ? ", offset " + offset : "") + ")";
+	}
+
 	public static string Show()
 	{
 		StringBuilder text = new StringBuilder("scene " + Scene + "\n");
@@ -128,7 +128,7 @@ public static class Host
 			text.Append(o.name + " at " + o.transform.position + " rotated " + o.transform.eulerAngles + ":");
 			foreach (Component c in o.components)
 				if (!(c is Transform))
-					text.Append(" " + c.GetType().Name + (On(c) ? " on" : " off") + (c is Renderer ? " (" + ((Renderer)c).material + ")" : ""));
+					text.Append(" " + c.GetType().Name + (On(c) ? " on" : " off") + (c is Renderer ? Material((Renderer)c) : ""));
 			text.Append("\n");
 		}
 		foreach (Drawing d in Engine.Drawn)

@@ -65,7 +65,17 @@ public static class Scenes
 			Engine.Find("Camera").GetComponent<CamSmoothFollow>().target = boat.transform;
 		}
 		if (craft)
+		{
 			Engine.Find("Camera").GetComponent<SmoothFollow>().target = craft.transform;
+			// The speedometer sweeps half a turn up to the craft's full-tilt speed; the timer
+			// and score digits sit along the top.
+			craft.GetComponent<Speedo>().topSpeed = 10;
+			craft.GetComponent<Speedo>().topSpeedAngle = 180;
+			TimerControl timer = craft.GetComponent<TimerControl>();
+			ScoreControl score = craft.GetComponent<ScoreControl>();
+			timer.position = timer.iPadPosition = new Vector2(512, 80);
+			score.position = score.iPadPosition = new Vector2(160, 80);
+		}
 		if (menu && menu.GetComponent<LevelSelectMenu>())
 			menu.GetComponent<LevelSelectMenu>().isSelectJetski = true;
 		foreach (GameObject o in Engine.Objects)

@@ -21,26 +21,26 @@ public class FPS : MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		timeleft -= Time.deltaTime;
-		accum += Time.timeScale / Time.deltaTime;
-		++frames;
-
 		if (timeleft <= 0.0f) {
 			timeleft = updateInterval;
 			accum = 0;
 			frames = 0;
 		}
+
+		timeleft -= Time.deltaTime;
+		accum += Time.timeScale / Time.deltaTime;
+		++frames;
 	}
 
 	public virtual void  OnGUI ()
 	{
+		GUI.Label (new Rect (0, 0, 100, 100), "" + (accum/frames).ToString ("f2"));
+		
 		if (timeleft <= 0.0f) {
 			timeleft = updateInterval;
 			accum = 0;
 			frames = 0;
 		}
-		
-		GUI.Label (new Rect (0, 0, 100, 100), "" + (accum/frames).ToString ("f2"));
 	}
 	
 	public virtual void  Main ()

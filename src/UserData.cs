@@ -27,7 +27,7 @@ public class UserData : MonoBehaviour {
 	public string brandText = string.Empty;
 	public static string uName = string.Empty;
 	public string age;
-	public int mobile;
+	public long mobile;
 	public string email = string.Empty;
 	public string domainComboText = string.Empty;
 	public string domainText = string.Empty;
@@ -130,13 +130,13 @@ public class UserData : MonoBehaviour {
 			ddlMode=true;
     	}
     	// The field shows mobile.ToString(), so an unset number shows "0", not blank. Input is
-    	// capped at 10 characters. Text that fails int.TryParse, such as letters or a value above
-    	// int.MaxValue, leaves mobile unchanged.
+    	// capped at 10 characters. Text that fails long.TryParse, such as letters, leaves mobile
+    	// unchanged.
     	string mobileText = GUI.TextField(posMobile, mobile.ToString(), 10, style);
-    	int parsedMobile;
+    	long parsedMobile;
     	if( mobileText == string.Empty )
     		mobile = 0;
-    	else if( int.TryParse(mobileText, out parsedMobile) )
+    	else if( long.TryParse(mobileText, out parsedMobile) )
     		mobile = parsedMobile;
     	email = GUI.TextField(posEmail, email, style);
     	

@@ -28,6 +28,7 @@ namespace UnityEngine
 		internal static Vector2 pointer;
 		internal static float wheel;
 		internal static string keys = "";
+		static readonly List<GameObject[]> triggers = new List<GameObject[]>();
 
 		public static GameObject Find(string name) { return Objects.Find(o => o.name == name); }
 
@@ -37,11 +38,14 @@ namespace UnityEngine
 		public static void Scroll(float dy) { wheel += dy; }
 		// Typed into the focused text field by the next frame; '\b' is a backspace.
 		public static void Type(string text) { keys += text; }
+		// The target's trigger entered by the other's collider, taken by the next frame's physics step.
+		public static void Trigger(GameObject target, GameObject other) { triggers.Add(new[] { target, other }); }
 
 		public static void Clear()
 		{
 			Objects.Clear();
 			coroutines.Clear();
+			triggers.Clear();
 			PendingLevel = null;
 			GUI.focus = null;
 		}
@@ -65,6 +69,16 @@ namespace UnityEngine
 		{
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
+			// Start on every new script, then the physics step, then Update.
+			foreach (MonoBehaviour b in Scripts())
+				Ready(b);
+			foreach (GameObject[] pair in triggers)
+			{
+				Collider mine = pair[0].GetComponent<Collider>(), theirs = pair[1].GetComponent<Collider>();
+				if (mine && theirs && mine.enabled && theirs.enabled)
+					pair[0].SendMessage("OnTriggerEnter", theirs, SendMessageOptions.DontRequireReceiver);
+			}
+			triggers.Clear();
 			Each("Update");
 			foreach (Coroutine c in coroutines.ToArray())
 				if (Time.time >= c.until)

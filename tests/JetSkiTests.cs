@@ -148,12 +148,12 @@ public class JetSkiTests : SceneTest
 	{
 		Run("screen 480 320");
 		Host.Load("03_GamePlay");
-		Run("set TimerControl.text 42", "set ScoreControl.text 7", "set Speedo.topSpeed 10", "set Speedo.topSpeedAngle 180", "tilt 0.5 0 0", "frames 10");
+		Run("set TimerControl.text 42", "set ScoreControl.text 7", "tilt 0.5 0 0", "frames 30");
 		Assert.True(JetSki.gameStart);
 		Assert.Equal(90, Drawing("texture", "needleTex").rotation, 1);
 		Assert.Equal("60.00", Engine.Drawn.FindLast(d => d.kind == "label").text);
-		Assert.Equal(new Rect(-32, 228, 32, 32), Drawing("texture", "numTextures[7]").rect);
-		Assert.Equal(-9.6f, Drawing("texture", "numTextures[2]").rect.x, 3);
+		Assert.Equal(new Rect(48, 228, 32, 32), Drawing("texture", "numTextures[7]").rect);
+		Assert.Equal(246.4f, Drawing("texture", "numTextures[2]").rect.x, 3);
 		Engine.Find("JetSki").transform.eulerAngles = new Vector3(0, 90, 0);
 		Run("frames 1");
 		Drawing[] needles = Engine.Drawn.FindAll(d => d.text == "needleRedTex").ToArray();

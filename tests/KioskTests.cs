@@ -151,10 +151,10 @@ public class KioskTests : SceneTest
 	public void MobileTakesDigitsOnlyAndTenCharactersAtMost()
 	{
 		OpenRegistration();
-		Run("click 300 440", "type 12", "type x", "frames 1");
-		Assert.Equal(12, Script<UserData>().mobile);
-		Run("type 3456789012", "frames 1");
-		Assert.Equal(1234567890, Script<UserData>().mobile);
+		Run("click 300 440", "type 98", "type x", "frames 1");
+		Assert.Equal(98, Script<UserData>().mobile);
+		Run("type 7654321012", "frames 1");
+		Assert.Equal(9876543210, Script<UserData>().mobile);
 	}
 
 	[Fact]

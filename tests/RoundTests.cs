@@ -7,7 +7,6 @@ public class RoundTests : SceneTest
 	static void PlayRound(int pickups)
 	{
 		Host.Load("GamePlayScene");
-		Run("frames 1");
 		for (int i = 0; i < pickups; i++)
 			Run("trigger Gold Boat", "wait 2.1");
 		Run("wait 61", "click 500 400");
@@ -40,7 +39,7 @@ public class RoundTests : SceneTest
 	public void ResetShowsOnlyWhileTheBoatIsOutAndRestartsScoreAndTimer()
 	{
 		Host.Load("GamePlayScene");
-		Run("frames 1", "trigger Gold Boat", "wait 30", "click 100 650");
+		Run("trigger Gold Boat", "wait 30", "click 100 650");
 		Assert.False(Drew("button", "ResetTexture"));
 		Assert.Equal(100, GameManager.score);
 		Run("set GameManager.boatOut true", "click 100 650", "frames 1");
@@ -56,7 +55,7 @@ public class RoundTests : SceneTest
 		Transform gold = Engine.Find("Gold").transform;
 		Run("frames 15");
 		Assert.Equal(50, gold.eulerAngles.y, 1);
-		Run("trigger Gold Boat", "trigger Gold Boat", "frames 1");
+		Run("trigger Gold Boat", "trigger Gold Boat");
 		Assert.Equal(100, GameManager.score);
 		Assert.True(Drew("texture", "scoreTextures[1]"));
 		Assert.False(Engine.Find("Gold").renderer.enabled);
