@@ -16,7 +16,7 @@ public class AdminPanel : MonoBehaviour {
 	public string location = String.Empty;
 	public string outletAdd = String.Empty;
 	public string outletContact = String.Empty;
-	public int outletNumber;
+	public long outletNumber;
 	public string mrName = String.Empty;
 	public string srName = String.Empty;
 	
@@ -80,14 +80,13 @@ public class AdminPanel : MonoBehaviour {
 		outletNumber = 0;
 		mrName = String.Empty;
 		srName = String.Empty;
-		// Hour is 0-23, so the hour box starts in 24-hour form even though an AM/PM picker sits
-		// beside it.
-		InTimeHH = timeIn.Hour;
+		// The hour boxes are in 12-hour form (1-12), to go with the AM/PM pickers beside them.
+		InTimeHH = (timeIn.Hour + 11) % 12 + 1;
 		InTimeMM = timeIn.Minute;
 		// The "tt" pattern gives the culture's AM/PM designator, which need not match the entries
 		// in tt.
 		InTimeTT = timeIn.ToString("tt");
-		OutTimeHH = timeOut.Hour;
+		OutTimeHH = (timeOut.Hour + 11) % 12 + 1;
 		OutTimeMM = timeOut.Minute;
 		OutTimeTT = timeOut.ToString("tt");
 		DeviceNo = String.Empty; 
@@ -140,7 +139,7 @@ public class AdminPanel : MonoBehaviour {
 		outletContact = GUI.TextField(new Rect(419,363,250,30),outletContact,style);
 		
 		//number
-		outletNumber = int.Parse(GUI.TextField(new Rect(419,414,250,30),outletNumber.ToString(),style));
+		outletNumber = ParseBox(GUI.TextField(new Rect(419,414,250,30),outletNumber.ToString(),style), outletNumber);
 		
 		//mrName
 		mrName = GUI.TextField(new Rect(419,461,250,30),mrName,style);
@@ -150,10 +149,8 @@ public class AdminPanel : MonoBehaviour {
 		
 		
 		// InTime
-		InTimeHH = int.Parse(GUI.TextField(new Rect(419,570,60,30),InTimeHH.ToString(),2,style));
-		// int.Parse throws on an empty or non-numeric box, for example once both digits are
-		// deleted.
-		InTimeMM = int.Parse(GUI.TextField(new Rect(503,570,60,30),InTimeMM.ToString(),2,style));
+		InTimeHH = (int)ParseBox(GUI.TextField(new Rect(419,570,60,30),InTimeHH.ToString(),2,style), InTimeHH);
+		InTimeMM = (int)ParseBox(GUI.TextField(new Rect(503,570,60,30),InTimeMM.ToString(),2,style), InTimeMM);
 		
 		if(GUI.Button(new Rect (587,570,83,30),InTimeTT,style) ) 
 		{
@@ -163,8 +160,8 @@ public class AdminPanel : MonoBehaviour {
 		}
 		
 		// OutTime
-		OutTimeHH = int.Parse(GUI.TextField(new Rect(419,627,60,30),OutTimeHH.ToString(),2,style));
-		OutTimeMM = int.Parse(GUI.TextField(new Rect(503,627,60,30),OutTimeMM.ToString(),2,style));
+		OutTimeHH = (int)ParseBox(GUI.TextField(new Rect(419,627,60,30),OutTimeHH.ToString(),2,style), OutTimeHH);
+		OutTimeMM = (int)ParseBox(GUI.TextField(new Rect(503,627,60,30),OutTimeMM.ToString(),2,style), OutTimeMM);
 		// The AM/PM list for in-time opens over this button, so it is hidden while that list is
 		// active.
 		if(ddlId != 3 )
@@ -181,21 +178,22 @@ public class AdminPanel : MonoBehaviour {
 		DeviceNo = GUI.TextField(new Rect(419,677,250,30),DeviceNo,style);
 	
 		// Invisible hit area over the submit artwork in the form texture.
-		if(GUI.Button(new Rect(869,649,122,107),GUIContent.none,GUIStyle.none))
+		// A press while validating is taken but starts no second check.
+		if(GUI.Button(new Rect(869,649,122,107),GUIContent.none,GUIStyle.none) && !validating)
 		{
 			validating = true;
-			// Each press starts another coroutine; validating only shows the spinner and does not
-			// block a second press.
 			StartCoroutine(Validate());
 		}
 		
 		if(validating)
 		{
-			// The pivot is given in scaled screen units while the GUI matrix already scales, so it
-			// lines up with the spinner only at 1024x768.
-			GUIUtility.RotateAroundPivot(pbarAng,new Vector2(Screen.width/2 *(Screen.width/1024f), Screen.height/2*(Screen.height/768f)));
-			GUI.DrawTexture(new Rect (Screen.width/2 -25 , Screen.height/2-25,50,50),progressbar,ScaleMode.StretchToFill);
+			// The spinner sits mid-canvas; the pivot is in screen pixels, the screen's middle. The
+			// rotation is undone after it so the lists are drawn straight.
+			Matrix4x4 matrix = GUI.matrix;
+			GUIUtility.RotateAroundPivot(pbarAng,new Vector2(Screen.width/2, Screen.height/2));
+			GUI.DrawTexture(new Rect (1024/2 -25 , 768/2-25,50,50),progressbar,ScaleMode.StretchToFill);
 			pbarAng += 2.5f;
+			GUI.matrix = matrix;
 		}	
 		// Drawn last so the list is painted over the fields beneath it.
 		if(ddlMode)
@@ -263,6 +261,15 @@ public class AdminPanel : MonoBehaviour {
 				break;		
 		}
 		return id;
+	}
+	
+	// An emptied box reads as 0; text that is not a number leaves the value as it was.
+	long ParseBox(string text, long value)
+	{
+		long parsed;
+		if(text == String.Empty)
+			return 0;
+		return long.TryParse(text, out parsed) ? parsed : value;
 	}
 	
 	/// <summary>

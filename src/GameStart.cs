@@ -10,8 +10,7 @@ public class GameStart : MonoBehaviour
 	
 	void Start()
 	{
-		// 0 is SleepTimeout.NeverSleep, which keeps the kiosk screen on.
-		Screen.sleepTimeout = 0;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		this.GetComponent<MainMenu>().enabled = false;
 		this.GetComponent<Splash_Agree>().enabled = false;

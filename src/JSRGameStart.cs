@@ -25,7 +25,7 @@ public class JSRGameStart : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		Screen.sleepTimeout = (int)0;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		((MainMenu)this.GetComponent (typeof(MainMenu))).enabled = false;
 		((JSRSelectJetSki)this.GetComponent (typeof(JSRSelectJetSki))).enabled = false;
 		((JSRSelectChar)this.GetComponent (typeof(JSRSelectChar))).enabled = false;

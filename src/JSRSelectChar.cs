@@ -56,7 +56,7 @@ public class JSRSelectChar : MonoBehaviour
 	public virtual void  Start ()
 	{
 		print (currentSelection);
-		Screen.sleepTimeout = (int)0;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		((MainMenu)this.GetComponent (typeof(MainMenu))).enabled = false;
 		((JSRSelectJetSki)this.GetComponent (typeof(JSRSelectJetSki))).enabled = false;
 		((JSRGameStart)this.GetComponent (typeof(JSRGameStart))).enabled = false;

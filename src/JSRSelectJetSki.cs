@@ -52,7 +52,7 @@ public class JSRSelectJetSki : MonoBehaviour
 	public virtual void  Start ()
 	{
 		print (currentSelection);
-		Screen.sleepTimeout = (int)0;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		((MainMenu)this.GetComponent (typeof(MainMenu))).enabled = false;
 		((JSRGameStart)this.GetComponent (typeof(JSRGameStart))).enabled = false;
 		((JSRSelectChar)this.GetComponent (typeof(JSRSelectChar))).enabled = false;

@@ -75,10 +75,12 @@ public class LevelSelectMenu : MonoBehaviour
 	
 	public virtual void  Awake()
 	{
-		// Saved picks are read here, before Start and before any OnGUI. If the keys were never
-		// written, GetInt returns 0, which maps to the first craft and rider.
+		// Saved picks are read and shown here, before Start and before any OnGUI. If the keys were
+		// never written, GetInt returns 0, which maps to the first craft and rider.
 		JetSkiID = PlayerPrefs.GetInt("JetSkiID");
 		PlayerID = PlayerPrefs.GetInt("PlayerID");
+		JetSkiBody.gameObject.renderer.material = new Material[] { JetSkiM1, JetSkiM2, JetSkiM3, JetSkiM4, JetSkiM5 }[JetSkiID];
+		PlayerBody.gameObject.renderer.material = new Material[] { PlayerBodyM1, PlayerBodyM2, PlayerBodyM3, PlayerBodyM4, PlayerBodyM5 }[PlayerID];
 	}
 	
 	public virtual void  Start()

@@ -173,21 +173,23 @@ public class UserData : MonoBehaviour {
     	
 	    	// The continue control has no content and no style, so only the area baked into
 	    	// FormTexture shows it.
-	    	if( GUI.Button(posConti, GUIContent.none, GUIStyle.none) )
+	    	if( GUI.Button(posConti, GUIContent.none, GUIStyle.none) && !validating )
 	    	{
 	    		// validating stays true until Validate finishes, so the spinner runs through its
-	    		// two second wait.
+	    		// two second wait and a second press starts no second check.
 	    		validating = true;
 	    		StartCoroutine(Validate());
 	        }
 	    	
 	    	if( validating )
 	    	{
-	    		// The pivot is worked out in screen pixels but is passed while GUI.matrix is
-	    		// scaled.
-	    		GUIUtility.RotateAroundPivot(pbarAng, new Vector2(Screen.width/2*(Screen.width/1024.0f),Screen.height/2*(Screen.height/768.0f)));
-			    GUI.DrawTexture(new Rect(Screen.width/2-25, Screen.height/2-25, 50, 50), progressbar, ScaleMode.StretchToFill);
+	    		// The spinner sits mid-canvas; the pivot is in screen pixels, the screen's middle.
+	    		// The rotation is undone after it so the lists are drawn straight.
+	    		Matrix4x4 matrix = GUI.matrix;
+	    		GUIUtility.RotateAroundPivot(pbarAng, new Vector2(Screen.width/2, Screen.height/2));
+			    GUI.DrawTexture(new Rect(1024/2-25, 768/2-25, 50, 50), progressbar, ScaleMode.StretchToFill);
 			    pbarAng += 2.5f;
+			    GUI.matrix = matrix;
 	    	}
 	    	
 	    	// DDL returns 0 once an item is picked, which closes the list and brings the hidden
@@ -220,9 +222,10 @@ public class UserData : MonoBehaviour {
 				// Rows are 31 apart and 30 high, which leaves a one unit gap.
 				if( GUI.Button(new Rect(0, i*31, pos.width, 30), brand[i], itemStyle) )
 				{
-					// Returning here skips EndGroup and EndScrollView for the current frame.
 					brandComboText = brand[i];
 					ddlMode = false;
+					GUI.EndGroup();
+					GUI.EndScrollView();
 					
 					// To close the DDL.
 					return 0;
@@ -242,6 +245,8 @@ public class UserData : MonoBehaviour {
 				{
 					age = agearr[i];
 					ddlMode = false;
+					GUI.EndGroup();
+					GUI.EndScrollView();
 					
 					// To close the DDL.
 					return 0;
@@ -261,6 +266,8 @@ public class UserData : MonoBehaviour {
 				{
 					domainComboText = domain[i];
 					ddlMode = false;
+					GUI.EndGroup();
+					GUI.EndScrollView();
 					
 					// To close the DDL.
 					return 0;

@@ -187,7 +187,7 @@ public class UserExperiance : MonoBehaviour {
     	
     	
     	
-    	if( GUI.Button(posSubmit, GUIContent.none, GUIStyle.none) )
+    	if( GUI.Button(posSubmit, GUIContent.none, GUIStyle.none) && !validating )
     	{
     		validating = true;
     		StartCoroutine(Validate());
@@ -195,9 +195,11 @@ public class UserExperiance : MonoBehaviour {
     	
     	if( validating )
     	{
-    		GUIUtility.RotateAroundPivot(pbarAng, new Vector2(Screen.width/2*(Screen.width/1024.0f),Screen.height/2*(Screen.height/768.0f)));
-		    GUI.DrawTexture(new Rect(Screen.width/2-25, Screen.height/2-25, 50, 50), progressbar, ScaleMode.ScaleToFit);
+    		Matrix4x4 matrix = GUI.matrix;
+    		GUIUtility.RotateAroundPivot(pbarAng, new Vector2(Screen.width/2, Screen.height/2));
+		    GUI.DrawTexture(new Rect(1024/2-25, 768/2-25, 50, 50), progressbar, ScaleMode.ScaleToFit);
 		    pbarAng += 2.5f;
+		    GUI.matrix = matrix;
     	}
 		
 		
@@ -223,6 +225,7 @@ public class UserExperiance : MonoBehaviour {
 				{
 					phrase = phrasearr[i];
 					ddlMode = false;
+					GUI.EndGroup();
 					
 					// To close the DDL.
 					return 0;

@@ -77,8 +77,8 @@ public class GameManager : MonoBehaviour
 		GUI.DrawTexture(new Rect((float)0, (float)0, (float)64, (float)64), brickText, ScaleMode.StretchToFill);
 		if (gameOver)
 		{
-			GUI.DrawTexture(new Rect((float)((Screen.width - width) / 2), (float)((Screen.height - height) / 2), (float)width, (float)height), overText, ScaleMode.StretchToFill);
-			if (GUI.Button(new Rect((float)((Screen.width - width) / 2), (float)((Screen.height - height) / 2), (float)width, (float)height), GUIContent.none, GUIStyle.none))
+			GUI.DrawTexture(new Rect((float)((1024 - width) / 2), (float)((768 - height) / 2), (float)width, (float)height), overText, ScaleMode.StretchToFill);
+			if (GUI.Button(new Rect((float)((1024 - width) / 2), (float)((768 - height) / 2), (float)width, (float)height), GUIContent.none, GUIStyle.none))
 			{
 				enabled = false;
 				GetComponent<ScoreSubmit>().enabled = true;
@@ -88,11 +88,12 @@ public class GameManager : MonoBehaviour
 		{
 			PrintText(timertext, new Vector2((float)960, (float)55), timerTextures);
 		}
-		// Restarting the timer restarts the countdown from GameTime.
+		// Restarting the timer restarts the countdown from GameTime, also after the game is over.
 		if (boatOut && GUI.Button(new Rect((float)0, (float)600, (float)300, (float)150), ResetTexture, style))
 		{
 			score = 0;
 			timer = Time.time;
+			gameOver = false;
 			gameObject.SendMessage("Reset", SendMessageOptions.DontRequireReceiver);
 		}
 		PrintText(score.ToString(), new Vector2((float)120, (float)55), scoreTextures);

@@ -29,9 +29,9 @@ public class steerAnimation : MonoBehaviour
 	public virtual void  Stop ()
 	{
 		activate = false;
-		Quaternion rotationA = transform.localRotation;
+		Vector3 rotationA = transform.localEulerAngles;
     	rotationA.z = 0;
-    	transform.localRotation = rotationA;
+    	transform.localEulerAngles = rotationA;
 	}
 
 	//Calculation of rotation angle according to the control signal
@@ -48,7 +48,7 @@ public class steerAnimation : MonoBehaviour
 			slideTargetAngle = hori * -30;
 	
 			slideAngle = Mathf.SmoothDampAngle (slideAngle, slideTargetAngle, ref slideVelocity, 0.1f);
-			transform.eulerAngles = new Vector3 (transform.eulerAngles.x, transform.eulerAngles.y, slideAngle);
+			transform.localEulerAngles = new Vector3 (transform.localEulerAngles.x, transform.localEulerAngles.y, slideAngle);
 		}
 	}
 	

@@ -93,6 +93,7 @@ namespace UnityEngine
 				{
 					GUI.Begin();
 					Call(b, "OnGUI");
+					GUI.End();
 				}
 			click = null;
 			wheel = 0;

@@ -58,7 +58,7 @@ namespace UnityEngine
 		static Rect clip;
 		static readonly Stack<KeyValuePair<Vector2, Rect>> groups = new Stack<KeyValuePair<Vector2, Rect>>();
 
-		// Each OnGUI starts afresh, so an unbalanced Begin/End does no harm.
+		// Each OnGUI starts afresh.
 		internal static void Begin()
 		{
 			matrix = Matrix4x4.identity;
@@ -66,6 +66,13 @@ namespace UnityEngine
 			origin = Vector2.zero;
 			clip = new Rect(-1e9f, -1e9f, 2e9f, 2e9f);
 			groups.Clear();
+		}
+
+		// As in the engine, an OnGUI that leaves a group or scroll view open logs an error.
+		internal static void End()
+		{
+			if (groups.Count > 0)
+				Debug.LogError("GUI groups left open: " + groups.Count);
 		}
 
 		static Rect Place(Rect r) { return new Rect(r.x + origin.x, r.y + origin.y, r.width, r.height); }

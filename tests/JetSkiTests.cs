@@ -67,8 +67,10 @@ public class JetSkiTests : SceneTest
 		Assert.Equal("03_02_Level", Host.Scene);
 		Assert.Equal(2, PlayerPrefs.GetInt("JetSkiID"));
 		Assert.Equal(2, PlayerPrefs.GetInt("PlayerID"));
-		// Awake reads the picks back.
+		// Awake reads the picks back and shows them.
 		Host.Load("LevelSelectMenu");
+		Assert.Equal("JetSkiM3", Material("JetSkiBody"));
+		Assert.Equal("PlayerBodyM3", Material("PlayerBody"));
 		Run("click 950 300");
 		Assert.Equal("JetSkiM4", Material("JetSkiBody"));
 	}

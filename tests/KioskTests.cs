@@ -16,6 +16,7 @@ public class KioskTests : SceneTest
 	{
 		Host.Load("StartScene");
 		Run("frames 1");
+		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
 		for (int i = 1; i <= 3; i++)
 		{
 			Assert.Equal("name", PlayerPrefs.GetString("Player" + i));
@@ -50,7 +51,13 @@ public class KioskTests : SceneTest
 			Run(fills[i], "type 5");
 		}
 		Assert.Equal(5, Script<AdminPanel>().outletNumber);
+		// An emptied box reads as 0 until it is typed again; a ten-digit phone number fits.
+		Engine.Logged.Clear();
+		Run("click 500 425", "back 1", "type 9876543210", "click 440 585", "back 2", "type 7");
+		Assert.Equal(9876543210, Script<AdminPanel>().outletNumber);
+		Assert.Equal(7, Script<AdminPanel>().InTimeHH);
 		Run("click 900 700", "wait 2.1");
+		Assert.Empty(Engine.Logged);
 		Assert.False(Script<AdminPanel>().enabled);
 		Assert.True(Script<GameStart>().enabled);
 	}
@@ -74,6 +81,13 @@ public class KioskTests : SceneTest
 		Run("click 620 585", "click 620 645", "click 620 640", "click 620 700");
 		Assert.Equal("PM", Script<AdminPanel>().InTimeTT);
 		Assert.Equal("PM", Script<AdminPanel>().OutTimeTT);
+		// On a larger screen the spinner turns at the middle and the list opened under it stays straight.
+		Run("screen 2048 1536", "click 1800 1400");
+		Assert.Equal(974, Drawing("texture", "progressbar").rect.x, 1);
+		Assert.Equal(718, Drawing("texture", "progressbar").rect.y, 1);
+		Run("click 1000 190");
+		Assert.True(Drew("button", "Kolkata"));
+		Assert.DoesNotContain(Engine.Drawn, d => d.rotation != 0 && d.text != "progressbar");
 	}
 
 	[Fact]

@@ -26,25 +26,27 @@ public class RoundTests : SceneTest
 		Assert.Equal(boat.position.z - 10, camera.position.z, 3);
 		Assert.Equal(5, camera.position.y, 3);
 		Assert.True(Drew("texture", "timerTextures[5]") && Drew("texture", "timerTextures[8]"));
-		Run("wait 58.1");
-		Assert.True(Drew("texture", "overText"));
+		Run("screen 2048 1536", "wait 58.1");
+		Assert.Equal(124, Drawing("texture", "overText").rect.x);
+		Assert.Equal(268, Drawing("texture", "overText").rect.y);
 		Assert.False(JetSki.gameStart);
 		Assert.DoesNotContain(Engine.Logged, line => line.StartsWith("Error"));
-		Run("click 500 400");
+		Run("click 1000 800");
 		Assert.False(Script<GameManager>().enabled);
 		Assert.True(Script<ScoreSubmit>().enabled);
 	}
 
 	[Fact]
-	public void ResetShowsOnlyWhileTheBoatIsOutAndRestartsScoreAndTimer()
+	public void ResetShowsOnlyWhileTheBoatIsOutAndRestartsScoreAndTimerAfterTheEnd()
 	{
 		Host.Load("GamePlayScene");
-		Run("trigger Gold Boat", "wait 30", "click 100 650");
+		Run("trigger Gold Boat", "wait 61", "click 100 650");
 		Assert.False(Drew("button", "ResetTexture"));
 		Assert.Equal(100, GameManager.score);
 		Run("set GameManager.boatOut true", "click 100 650", "frames 1");
 		Assert.True(Drew("button", "ResetTexture"));
 		Assert.Equal(0, GameManager.score);
+		Assert.False(Drew("texture", "overText"));
 		Assert.True(Drew("texture", "timerTextures[6]") && Drew("texture", "timerTextures[0]"));
 	}
 
@@ -111,5 +113,6 @@ public class RoundTests : SceneTest
 		Assert.Equal(2, Engine.Drawn.FindAll(d => d.text == "checkmark").Count);
 		Run("click 900 700", "wait 2.1");
 		Assert.Equal("StartScene", Host.Scene);
+		Assert.DoesNotContain(Engine.Logged, line => line.StartsWith("Error"));
 	}
 }
