@@ -1,5 +1,5 @@
 // Stand-in for the Boo.Lang runtime (not served by any registry here): the generator bases that
-// compiled coroutines derive from, and the string addition that gamemanager.cs calls.
+// compiled coroutines derive from, and the string addition that GameManager.cs calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
