@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -39,7 +38,7 @@ public class GameManager : MonoBehaviour
     {
         GameTime = 60;
         sizeScale = 1f;
-        windowRect = new Rect((float)100, (float)10, (float)100, (float)100);
+        windowRect = new Rect(100, 10, 100, 100);
     }
 
 	public virtual void Start()
@@ -74,11 +73,11 @@ public class GameManager : MonoBehaviour
         int height = 500; // Texture height
 		// GUI coordinates below are in a 1024x768 space scaled to the screen.
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1f * Screen.width / 1024, 1f * Screen.height / 768, 1f)); //Sets up the matrix with the new scale values.
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)64, (float)64), brickText, ScaleMode.StretchToFill);
+		GUI.DrawTexture(new Rect(0, 0, 64, 64), brickText, ScaleMode.StretchToFill);
 		if (gameOver)
 		{
-			GUI.DrawTexture(new Rect((float)((1024 - width) / 2), (float)((768 - height) / 2), (float)width, (float)height), overText, ScaleMode.StretchToFill);
-			if (GUI.Button(new Rect((float)((1024 - width) / 2), (float)((768 - height) / 2), (float)width, (float)height), GUIContent.none, GUIStyle.none))
+			GUI.DrawTexture(new Rect((1024 - width) / 2, (768 - height) / 2, width, height), overText, ScaleMode.StretchToFill);
+			if (GUI.Button(new Rect((1024 - width) / 2, (768 - height) / 2, width, height), GUIContent.none, GUIStyle.none))
 			{
 				enabled = false;
 				GetComponent<ScoreSubmit>().enabled = true;
@@ -86,17 +85,17 @@ public class GameManager : MonoBehaviour
 		}
 		else
 		{
-			PrintText(timertext, new Vector2((float)960, (float)55), timerTextures);
+			PrintText(timertext, new Vector2(960, 55), timerTextures);
 		}
 		// Restarting the timer restarts the countdown from GameTime, also after the game is over.
-		if (boatOut && GUI.Button(new Rect((float)0, (float)600, (float)300, (float)150), ResetTexture, style))
+		if (boatOut && GUI.Button(new Rect(0, 600, 300, 150), ResetTexture, style))
 		{
 			score = 0;
 			timer = Time.time;
 			gameOver = false;
 			gameObject.SendMessage("Reset", SendMessageOptions.DontRequireReceiver);
 		}
-		PrintText(score.ToString(), new Vector2((float)120, (float)55), scoreTextures);
+		PrintText(score.ToString(), new Vector2(120, 55), scoreTextures);
 	}
 
 	/// <summary>
@@ -105,20 +104,19 @@ public class GameManager : MonoBehaviour
 	public virtual void PrintText(string str, Vector2 pos, Texture2D[] texture)
 	{
 		char[] chars = str.ToCharArray();
-		Vector2 vector = pos;
 		float x = default(float);
-		float num = default(float);
+		float y = default(float);
 		Rect rect = default(Rect);
 		for (int i = 0; i <= chars.Length-1; i++)
 		{
-			int num2 = int.Parse(RuntimeServices.op_Addition(string.Empty, (object)(char)chars[i]));
+			int digit = int.Parse(string.Empty + chars[i]);
 			// Each digit ends at the pen position, and the pen moves by 85% of a digit's width, so
 			// digits overlap.
-			x = vector.x - texture[num2].width * sizeScale;
-			num = vector.y - texture[num2].height * sizeScale;
-			rect = new Rect(x, num, texture[num2].width * sizeScale, texture[num2].height * sizeScale);
-			GUI.DrawTexture(rect, texture[num2]);
-			vector.x += texture[num2].width * sizeScale * 0.85f;
+			x = pos.x - texture[digit].width * sizeScale;
+			y = pos.y - texture[digit].height * sizeScale;
+			rect = new Rect(x, y, texture[digit].width * sizeScale, texture[digit].height * sizeScale);
+			GUI.DrawTexture(rect, texture[digit]);
+			pos.x += texture[digit].width * sizeScale * 0.85f;
 		}
 	}
 

@@ -1,5 +1,5 @@
 // Stand-in for the Boo.Lang runtime (not served by any registry here): the generator bases that
-// compiled coroutines derive from, and the string addition that GameManager.cs calls.
+// compiled coroutines derive from.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -33,13 +33,5 @@ namespace Boo.Lang
 
 		public void Reset() { throw new NotSupportedException(); }
 		public void Dispose() { }
-	}
-}
-
-namespace Boo.Lang.Runtime
-{
-	public static class RuntimeServices
-	{
-		public static string op_Addition(string lhs, object rhs) { return lhs + rhs; }
 	}
 }
