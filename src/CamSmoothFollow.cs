@@ -25,21 +25,20 @@ public class CamSmoothFollow : MonoBehaviour
 		{
 			return;
 		}
-		float y = target.eulerAngles.y;
-		float num = target.position.y + height;
-		float y2 = transform.eulerAngles.y;
-		float y3 = transform.position.y;
+		float wantedRotationAngle = target.eulerAngles.y;
+		float wantedHeight = target.position.y + height;
+		float currentRotationAngle = transform.eulerAngles.y;
+		float currentHeight = transform.position.y;
 		// A factor of 1 makes both lerps return the target values, so the camera snaps to them
 		// each frame.
-		y2 = Mathf.LerpAngle(y2, y, 1f);
-		y3 = Mathf.Lerp(y3, num, 1f);
-		// EulerAngles takes radians, so the degrees are multiplied by pi/180.
-		Quaternion quaternion = Quaternion.EulerAngles(0f, y2 * 0.017453292f, 0f);
+		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, 1f);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, 1f);
+		// EulerAngles takes radians.
+		Quaternion currentRotation = Quaternion.EulerAngles(0f, currentRotationAngle * Mathf.Deg2Rad, 0f);
 		transform.position = target.position;
-		transform.position -= quaternion * Vector3.forward * distance;
-		float y4 = y3;
+		transform.position -= currentRotation * Vector3.forward * distance;
         var pos = transform.position;
-		pos.y = y4;
+		pos.y = currentHeight;
 		transform.position = pos;
 		transform.LookAt(target);
 	}

@@ -35,9 +35,9 @@ public class GoldBehav : MonoBehaviour
 	{
 		internal GoldBehav Owner;
 
-		public HideGenerator(GoldBehav self_)
+		public HideGenerator(GoldBehav owner)
 		{
-			Owner = self_;
+			Owner = owner;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
@@ -51,9 +51,9 @@ public class GoldBehav : MonoBehaviour
 		{
 			internal GoldBehav Owner;
 
-			public HideEnumerator(GoldBehav self_)
+			public HideEnumerator(GoldBehav owner)
 			{
-				Owner = self_;
+				Owner = owner;
 			}
 
 			// Hides the gold at once, so one pass counts once, and shows it again after 2 s.
