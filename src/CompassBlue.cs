@@ -11,10 +11,10 @@ public class CompassBlue : MonoBehaviour
 	{
 		if (JetSki.gameStart == true) {
 			// save current matrix
-			Matrix4x4 rotationMatrix = GUI.matrix;
+			Matrix4x4 savedMatrix = GUI.matrix;
 		
 			//pivot point of ratation
-			Vector2 pivotPoint = new Vector2((int)(Screen.width / 12), (int)(Screen.height / 2 + Screen.height / 4 + Screen.height / 9));
+			Vector2 pivotPoint = new Vector2(Screen.width / 12, Screen.height / 2 + Screen.height / 4 + Screen.height / 9);
 		
 			// depending on the compass
 			float rotationAngle = Quaternion.FromToRotation (-Vector3.forward, transform.forward).eulerAngles.y;
@@ -26,7 +26,7 @@ public class CompassBlue : MonoBehaviour
 			GUI.DrawTexture (new Rect (pivotPoint.x, pivotPoint.y - needleRedTex.height / 3, needleRedTex.width * Screen.width / 1000, needleRedTex.height * Screen.height / 1000), needleRedTex);
 			
 			// restore the saved matrix
-			GUI.matrix = rotationMatrix;
+			GUI.matrix = savedMatrix;
 		}
 	}
 	

@@ -31,7 +31,7 @@ public class UserExperiance : MonoBehaviour {
 	
 	private string[] phrasearr = new string[] {"Select", "Smoother than the smoothest", "Taste of the century", "Smooth and subtle", "Smooth talker", "Smooth sailor"};
 	
-	private string[] arr = new string[] {"Not Good", "Avarage", "Good", "Exellent"};
+	private string[] ratings = new string[] {"Not Good", "Avarage", "Good", "Exellent"};
 	
 	private int irate = 2;
 	private int iexpe = 2;
@@ -93,7 +93,7 @@ public class UserExperiance : MonoBehaviour {
 			rate[3] = null;
 			irate = 0;
 			// ratePack remains "none" until a button is pressed, even though irate starts at 2.
-			ratePack = arr[irate];
+			ratePack = ratings[irate];
     	}
     	
     	posRate.y += posRate.height + 10;
@@ -105,7 +105,7 @@ public class UserExperiance : MonoBehaviour {
 			rate[2] = null;
 			rate[3] = null;
 			irate = 1;
-			ratePack = arr[irate];
+			ratePack = ratings[irate];
     	}
     	
     	posRate.y += posRate.height + 10;
@@ -117,7 +117,7 @@ public class UserExperiance : MonoBehaviour {
 			rate[2] = checkmark;
 			rate[3] = null;
 			irate = 2;
-			ratePack = arr[irate];
+			ratePack = ratings[irate];
     	}
     	
     	posRate.y += posRate.height + 10;
@@ -129,7 +129,7 @@ public class UserExperiance : MonoBehaviour {
 			rate[2] = null;
 			rate[3] = checkmark;
 			irate = 3;
-			ratePack = arr[irate];
+			ratePack = ratings[irate];
     	}
     	
     	
@@ -143,7 +143,7 @@ public class UserExperiance : MonoBehaviour {
 			expe[2] = null;
 			expe[3] = null;
 			iexpe = 0;
-			rateExp = arr[iexpe];
+			rateExp = ratings[iexpe];
     	}
     	
     	posExp.y += posExp.height + 10;
@@ -155,7 +155,7 @@ public class UserExperiance : MonoBehaviour {
 			expe[2] = null;
 			expe[3] = null;
 			iexpe = 1;
-			rateExp = arr[iexpe];
+			rateExp = ratings[iexpe];
     	}
     	
     	posExp.y += posExp.height + 10;
@@ -167,7 +167,7 @@ public class UserExperiance : MonoBehaviour {
 			expe[2] = checkmark;
 			expe[3] = null;
 			iexpe = 2;
-			rateExp = arr[iexpe];
+			rateExp = ratings[iexpe];
     	}
     	
     	posExp.y += posExp.height + 10;
@@ -179,7 +179,7 @@ public class UserExperiance : MonoBehaviour {
 			expe[2] = null;
 			expe[3] = checkmark;
 			iexpe = 3;
-			rateExp = arr[iexpe];
+			rateExp = ratings[iexpe];
     	}
     	
     	
