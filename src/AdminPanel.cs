@@ -102,7 +102,7 @@ public class AdminPanel : MonoBehaviour {
 		// All layout is authored for a 1024x768 canvas; this scales it to the real screen, e.g.
 		// 2048x1536 gives a factor of 2 on both axes.
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero , Quaternion.identity , new Vector3(Screen.width * 1.0f / 1024 , Screen.height * 1.0f / 768 , 1));
-		GUI.DrawTexture(new Rect(0, 0, (int)1024, (int)768), FormTexture,ScaleMode.StretchToFill);
+		GUI.DrawTexture(new Rect(0, 0, 1024, 768), FormTexture,ScaleMode.StretchToFill);
 		
 		dateText = GUI.TextField(new Rect(419 ,36,250,30),dateText,style);
 		

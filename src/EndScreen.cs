@@ -12,7 +12,7 @@ public class EndScreen : MonoBehaviour
 
 	public virtual void  OnGUI ()
 	{
-		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3((float)(1.0f * Screen.width / 1024), (float)(1.0f * Screen.height / 600), 1));
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3(1.0f * Screen.width / 1024, 1.0f * Screen.height / 600, 1));
 		GUI.DrawTexture (new Rect (0, 0, 1024, 600), endScreen);
 		//printing ball score on the end screen
 		GUI.Label (new Rect (748,275,90,20), "" + JetSki.scoreBall, style);

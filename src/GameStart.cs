@@ -43,7 +43,7 @@ public class GameStart : MonoBehaviour
 	void OnGUI()
 	{
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero , Quaternion.identity , new Vector3(Screen.width * 1.0f / 1024 , Screen.height * 1.0f / 768 , 1));
-		GUI.DrawTexture(new Rect(0, 0, (int)1024, (int)768), startText,ScaleMode.StretchToFill);
+		GUI.DrawTexture(new Rect(0, 0, 1024, 768), startText,ScaleMode.StretchToFill);
 		
 		// The buttons are transparent and sit over regions of the start texture, so these rects
 		// must track that artwork.

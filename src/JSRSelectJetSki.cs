@@ -83,7 +83,7 @@ public class JSRSelectJetSki : MonoBehaviour
 	
 	public virtual void  OnGUI ()
 	{	
-		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3((float)(1.0f * Screen.width / 1024), (float)(1.0f * Screen.height / 768), 1));
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3(1.0f * Screen.width / 1024, 1.0f * Screen.height / 768, 1));
 		GUI.DrawTexture (new Rect (0, 0, 1024, 768), startText);
 		
 		if (GUI.Button(posAdmin, GUIContent.none, GUIStyle.none)) {

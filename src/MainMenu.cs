@@ -33,7 +33,7 @@ public class MainMenu : MonoBehaviour
 		switch(cm)
 		{
 		case ControlMenu.Menu:
-			GUI.DrawTexture(new Rect(0, 0, (int)1024, (int)768), MenuTexture,ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(0, 0, 1024, 768), MenuTexture,ScaleMode.StretchToFill);
 			if(GUI.Button(posPlay,GUIContent.none,GUIStyle.none))
 			{
 				loading = true;
@@ -45,7 +45,7 @@ public class MainMenu : MonoBehaviour
 				cm = ControlMenu.Instr;
 			break;
 		case ControlMenu.Instr:
-			GUI.DrawTexture(new Rect(0, 0, (int)1024, (int)768), InstrTexture,ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(0, 0, 1024, 768), InstrTexture,ScaleMode.StretchToFill);
 			if(GUI.Button(posSkip,GUIContent.none,GUIStyle.none))
 				cm = ControlMenu.Menu;
 			break;

@@ -73,11 +73,11 @@ public class Splash_Agree : MonoBehaviour
 					GUI.color = tempt;
 				}
 			}
-			GUI.DrawTexture(new Rect(0, 0, (int)1024, (int)768), SplashTexture,ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(0, 0, 1024, 768), SplashTexture,ScaleMode.StretchToFill);
 			break;
 			
 		case ControlState.Agree1:
-			GUI.DrawTexture(new Rect(0, 0, (int)1024, (int)768), AgreementOne,ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(0, 0, 1024, 768), AgreementOne,ScaleMode.StretchToFill);
 			if(GUI.Button(posAgree , GUIContent.none , GUIStyle.none))
 				cs = ControlState.Agree2;
 			if(GUI.Button(posDisagree , GUIContent.none , GUIStyle.none))
@@ -85,7 +85,7 @@ public class Splash_Agree : MonoBehaviour
 			break;
 			
 		case ControlState.Agree2:
-			GUI.DrawTexture(new Rect(0, 0, (int)1024, (int)768), AgreementTwo,ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(0, 0, 1024, 768), AgreementTwo,ScaleMode.StretchToFill);
 			if(GUI.Button(posAgree , GUIContent.none , GUIStyle.none))
 			{
 				this.enabled = false;

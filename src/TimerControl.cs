@@ -20,7 +20,7 @@ public class TimerControl : MonoBehaviour
 	public virtual void  AdjustSize ()
 	{
 		//when the screen resolution is smaller, the text size follows by getting smaller.
-		float resizeRatio = ((float)Screen.width / (float)960 + (float)Screen.height / (float)640) / 2.0f;
+		float resizeRatio = ((float)Screen.width / 960 + (float)Screen.height / 640) / 2.0f;
 		if (resizeRatio < 1.0f) {
 			sizeScale *= resizeRatio;
 			position *= resizeRatio;
@@ -28,7 +28,7 @@ public class TimerControl : MonoBehaviour
 		
 		//In case iPad1 is used, the position should be adjusted. changes screen position part.
 		//also in screen resolution 1024
-		if (SystemInfo.deviceModel == "iPad" || Screen.width == (int)1024) {
+		if (SystemInfo.deviceModel == "iPad" || Screen.width == 1024) {
 			position = iPadPosition;
 		}
 	}
@@ -36,9 +36,9 @@ public class TimerControl : MonoBehaviour
 	public virtual void  Start ()
 	{
 		//screen boundary -use when u want the predefined item placed on the bottom
-		if (Screen.width == (int)480) {
+		if (Screen.width == 480) {
 			position.y = 260;
-		} else if (Screen.width == (int)960) {
+		} else if (Screen.width == 960) {
 			position.y = 520;
 		}
 	}
